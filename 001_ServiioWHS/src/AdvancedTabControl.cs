@@ -1,10 +1,6 @@
 namespace Serviio.WHS
 {
-    using Microsoft.HomeServer.ConsoleObjectModel;
     using Microsoft.HomeServer.Controls;
-    using Microsoft.HomeServer.Extensions;
-    using Microsoft.HomeServer.KnownTypes;
-    using Microsoft.HomeServer.ServiceAPI;
     using Serviio.API;
     using System;
     using System.ComponentModel;
@@ -17,6 +13,7 @@ namespace Serviio.WHS
     using System.Text;
     using System.Windows.Forms;
     using Serviio.WHS;
+    using Serviio.WHS2011;
 
     /// <summary>
     /// Advanced settings page with two tabs, metadata and transcoding, plus a sidebar of service
@@ -1330,7 +1327,7 @@ namespace Serviio.WHS
             catch (Exception exception)
             {
                 MessageBox.Show(exception.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.conn.Metadata.Refresh();
+                this.conn.Transcoding.Refresh();
             }
             this.PopulateTranscoding();
         }

@@ -116,7 +116,7 @@ namespace Serviio.WHS {
 					// shows an icon.
 					item.ImageKey = (f.FileType == ServiioOnlineRepository.FileTypes.Video) ? "VIDEO" : "EMPTY";
 					FancyListView.ImageSubItem subitem = new FancyListView.ImageSubItem();
-					subitem.ImageKey = (f.FileType == ServiioOnlineRepository.FileTypes.Music) ? "MUSIC" : "EMPTY";
+					subitem.ImageKey = (f.FileType == ServiioOnlineRepository.FileTypes.Audio) ? "MUSIC" : "EMPTY";
 					item.SubItems.Add(subitem);
 					FancyListView.ImageSubItem subitem1 = new FancyListView.ImageSubItem();
 					subitem1.ImageKey = (f.FileType == ServiioOnlineRepository.FileTypes.Image) ? "PHOTO" : "EMPTY";

@@ -6,7 +6,7 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.HomeServer.Controls;
-using Serviio.WHS.Properties;
+using Serviio.WHS2011.Properties;
 using Environment = System.Environment;
 
 namespace Serviio.WHS {

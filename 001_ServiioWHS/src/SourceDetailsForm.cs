@@ -62,9 +62,9 @@ namespace Serviio.WHS
 
                 if (this.ShowDialog() == DialogResult.OK) {
                     // MUSIC is the fallback when neither Photos nor Video is checked.
-                    ServiioOnlineRepository.FileTypes type = ServiioOnlineRepository.FileTypes.MUSIC;
-                    if (this.radioButtonPhotos.Checked) type = ServiioOnlineRepository.FileTypes.PHOTO;
-                    if (this.radioButtonVideo.Checked) type = ServiioOnlineRepository.FileTypes.VIDEO;
+                    ServiioOnlineRepository.FileTypes type = ServiioOnlineRepository.FileTypes.Audio;
+                    if (this.radioButtonPhotos.Checked) type = ServiioOnlineRepository.FileTypes.Image;
+                    if (this.radioButtonVideo.Checked) type = ServiioOnlineRepository.FileTypes.Video;
 
                     return new ServiioOnlineRepository(this.textBoxSourceName.Text, (string)this.comboBoxSourceType.SelectedValue, this.textBoxSourceURL.Text, type, null, this.checkBoxEnabled.Checked);
                 }  else return null;                 
@@ -92,9 +92,9 @@ namespace Serviio.WHS
 
                 // All three are assigned, so a FileType matching none of them leaves no button
                 // checked, and saving then stores MUSIC.
-                this.radioButtonVideo.Checked = repository.FileType == ServiioOnlineRepository.FileTypes.VIDEO;
-                this.radioButtonMusic.Checked = repository.FileType == ServiioOnlineRepository.FileTypes.MUSIC;
-                this.radioButtonPhotos.Checked = repository.FileType == ServiioOnlineRepository.FileTypes.PHOTO;
+                this.radioButtonVideo.Checked = repository.FileType == ServiioOnlineRepository.FileTypes.Video;
+                this.radioButtonMusic.Checked = repository.FileType == ServiioOnlineRepository.FileTypes.Audio;
+                this.radioButtonPhotos.Checked = repository.FileType == ServiioOnlineRepository.FileTypes.Image;
 
                 if (this.ShowDialog() == DialogResult.OK)
                 {
@@ -103,11 +103,11 @@ namespace Serviio.WHS
                     repository.ContentURL = this.textBoxSourceURL.Text;
                     repository.Enabled = this.checkBoxEnabled.Checked;
                     // Same fallback as in New: MUSIC unless Photos or Video is checked.
-                    repository.FileType = ServiioOnlineRepository.FileTypes.MUSIC;
+                    repository.FileType = ServiioOnlineRepository.FileTypes.Audio;
                     
 
-                    if (this.radioButtonPhotos.Checked) repository.FileType = ServiioOnlineRepository.FileTypes.PHOTO;
-                    if (this.radioButtonVideo.Checked) repository.FileType = ServiioOnlineRepository.FileTypes.VIDEO;                    
+                    if (this.radioButtonPhotos.Checked) repository.FileType = ServiioOnlineRepository.FileTypes.Image;
+                    if (this.radioButtonVideo.Checked) repository.FileType = ServiioOnlineRepository.FileTypes.Video;                    
 
                     return true;
                 } else return false;

@@ -114,7 +114,7 @@ namespace Serviio.WHS
 
                 // The toggle button mirrors the server state. buttonStart_Click reads Checked to
                 // decide whether to start or stop, so it must be set here.
-                if (conn.Status.ServerStatus == ServiioStatus.ServerStates.ENABLED)
+                if (conn.Status.ServerStatus == ServiioStatus.ServerStates.Started)
                 {
                     this.buttonStart.Checked = true;
                     this.buttonStart.Image = Serviio.WHS.Properties.Resources.Green16;

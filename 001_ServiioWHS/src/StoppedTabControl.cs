@@ -3,9 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.HomeServer.Controls;
 using Serviio.API;
+using Serviio.WHS2011;
 using System.Reflection;
-using Serviio.CLIAPI;
-using Serviio.WHS.Files;
 
 namespace Serviio.WHS
 {

@@ -230,7 +230,7 @@ namespace Serviio.WHS2011
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                conn.Metadata.Refresh();
+                conn.Transcoding.Refresh();
             }
             PopulateTranscoding();
         }

@@ -1,6 +1,7 @@
 using BrightIdeasSoftware;
 using System;
 using System.Windows.Forms;
+using Serviio.WHS;
 
 namespace Serviio.WHS2011
 {
@@ -98,7 +99,7 @@ namespace Serviio.WHS2011
                 colOnlineVideos.ImageGetter = delegate(object row)
                 {
                     Serviio.API.ServiioOnlineRepository item = (Serviio.API.ServiioOnlineRepository)row;
-                    if (item.FileType == Serviio.API.ServiioOnlineRepository.FileTypes.VIDEO)
+                    if (item.FileType == Serviio.API.ServiioOnlineRepository.FileTypes.Video)
                     {
                         return "VIDEOS";
                     }
@@ -110,7 +111,7 @@ namespace Serviio.WHS2011
                 colOnlineMusic.ImageGetter = delegate(object row)
                 {
                     Serviio.API.ServiioOnlineRepository item = (Serviio.API.ServiioOnlineRepository)row;
-                    if (item.FileType == Serviio.API.ServiioOnlineRepository.FileTypes.MUSIC)
+                    if (item.FileType == Serviio.API.ServiioOnlineRepository.FileTypes.Audio)
                     {
                         return "MUSIC";
                     }
@@ -122,7 +123,7 @@ namespace Serviio.WHS2011
                 colOnlinePhotos.ImageGetter = delegate(object row)
                 {
                     Serviio.API.ServiioOnlineRepository item = (Serviio.API.ServiioOnlineRepository)row;
-                    if (item.FileType == Serviio.API.ServiioOnlineRepository.FileTypes.PHOTOS)
+                    if (item.FileType == Serviio.API.ServiioOnlineRepository.FileTypes.Image)
                     {
                         return "PHOTOS";
                     }

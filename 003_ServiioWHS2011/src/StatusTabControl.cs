@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Serviio.API;
 using BrightIdeasSoftware;
+using Serviio.WHS;
 
 namespace Serviio.WHS2011
 {
@@ -107,7 +108,7 @@ namespace Serviio.WHS2011
                 }
 
                 // set sharing status
-                if (conn.Status.ServerStatus == ServiioStatus.ServerStates.RUNNING)
+                if (conn.Status.ServerStatus == ServiioStatus.ServerStates.Started)
                 {
                     checkBoxSharingStatus.Checked = true;
                     // Image indexes follow the order in which the constructor fills imageList16: 0

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Serviio.WHS2011.Properties;
 using Serviio.API;
+using Serviio.WHS;
 
 namespace Serviio.WHS2011
 {
@@ -51,9 +52,9 @@ namespace Serviio.WHS2011
                     return newStatus;
                 }
                 // while we're trying initial connection, let's assume service is UNAVAILABLE
-                if (newStatus == ServiioServiceStatus.STARTED && !conn.IsAvailable)
+                if (newStatus == ServiioServiceStatus.Started && !conn.IsAvailable)
                 {
-                    return ServiioServiceStatus.UNAVAILABLE;
+                    return ServiioServiceStatus.Unavailable;
                 }
 
                 bool showUnavailablePage = Settings.Default.LocalServer;
@@ -64,7 +65,7 @@ namespace Serviio.WHS2011
                 bool showUpgradeNotes = conn.IsAvailable && !conn.CheckMinVersion(Settings.Default.MinServiioVersion);
                 if (showUpgradeNotes)
                 {
-                    newStatus = ServiioServiceStatus.UNAVAILABLE;
+                    newStatus = ServiioServiceStatus.Unavailable;
                 }
 
                 currentStatus = newStatus;
@@ -73,7 +74,7 @@ namespace Serviio.WHS2011
 
                 switch (newStatus)
                 {
-                    case ServiioServiceStatus.STARTED:
+                    case ServiioServiceStatus.Started:
                         buttonServiceStart.Enabled = true;
                         buttonServiceStart.Checked = true;
                         buttonServiceStart.Text = "Started";
@@ -86,7 +87,7 @@ namespace Serviio.WHS2011
                             ShowTab(TabName.Status);
                         }
                         break;
-                    case ServiioServiceStatus.STOPPED:
+                    case ServiioServiceStatus.Stopped:
                         buttonServiceStart.Enabled = true;
                         buttonServiceStart.Checked = false;
                         buttonServiceStart.Text = "Stopped";

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using Serviio.WHS;
 
 namespace Serviio.WHS2011
 {

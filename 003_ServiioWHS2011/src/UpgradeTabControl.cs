@@ -4,6 +4,7 @@ namespace Serviio.WHS2011 {
     using System.IO;
     using System.Reflection;
     using System.Windows.Forms;
+    using Serviio.WHS;
 
     public partial class UpgradeTabControl : UserControl {
         private static readonly LogFacade log = LogFacade.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
