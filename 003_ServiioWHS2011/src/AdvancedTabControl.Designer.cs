@@ -118,7 +118,6 @@ namespace Serviio.WHS2011
             this.linkManagedServer.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkManagedServer.Location = new System.Drawing.Point(13, 76);
             this.linkManagedServer.Name = "linkManagedServer";
-            this.linkManagedServer.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkManagedServer.Size = new System.Drawing.Size(221, 23);
             this.linkManagedServer.TabIndex = 30;
             this.linkManagedServer.TabStop = true;
@@ -169,7 +168,6 @@ namespace Serviio.WHS2011
             this.linkProfilesFile.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkProfilesFile.Location = new System.Drawing.Point(13, 447);
             this.linkProfilesFile.Name = "linkProfilesFile";
-            this.linkProfilesFile.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkProfilesFile.Size = new System.Drawing.Size(146, 23);
             this.linkProfilesFile.TabIndex = 27;
             this.linkProfilesFile.TabStop = true;
@@ -186,7 +184,6 @@ namespace Serviio.WHS2011
             this.linkLogConfigFile.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkLogConfigFile.Location = new System.Drawing.Point(12, 324);
             this.linkLogConfigFile.Name = "linkLogConfigFile";
-            this.linkLogConfigFile.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkLogConfigFile.Size = new System.Drawing.Size(195, 23);
             this.linkLogConfigFile.TabIndex = 26;
             this.linkLogConfigFile.TabStop = true;
@@ -203,7 +200,6 @@ namespace Serviio.WHS2011
             this.linkViewLog.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkViewLog.Location = new System.Drawing.Point(12, 301);
             this.linkViewLog.Name = "linkViewLog";
-            this.linkViewLog.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkViewLog.Size = new System.Drawing.Size(135, 23);
             this.linkViewLog.TabIndex = 25;
             this.linkViewLog.TabStop = true;
@@ -220,7 +216,6 @@ namespace Serviio.WHS2011
             this.linkServiceAccount.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkServiceAccount.Location = new System.Drawing.Point(13, 191);
             this.linkServiceAccount.Name = "linkServiceAccount";
-            this.linkServiceAccount.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkServiceAccount.Size = new System.Drawing.Size(185, 23);
             this.linkServiceAccount.TabIndex = 24;
             this.linkServiceAccount.TabStop = true;

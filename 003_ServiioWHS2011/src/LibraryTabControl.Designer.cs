@@ -143,7 +143,6 @@ namespace Serviio.WHS2011
             this.linkPresentationOptions.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkPresentationOptions.Location = new System.Drawing.Point(12, 381);
             this.linkPresentationOptions.Name = "linkPresentationOptions";
-            this.linkPresentationOptions.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkPresentationOptions.Size = new System.Drawing.Size(178, 23);
             this.linkPresentationOptions.TabIndex = 56;
             this.linkPresentationOptions.TabStop = true;

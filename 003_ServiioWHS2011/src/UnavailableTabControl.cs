@@ -87,7 +87,6 @@ namespace Serviio.WHS2011
             this.linkDownloadAndInstall.LinkColor = SystemColors.ControlText;
             this.linkDownloadAndInstall.Location = new Point(113, 226);
             this.linkDownloadAndInstall.Name = "linkDownloadAndInstall";
-            this.linkDownloadAndInstall.Padding = new Padding(35, 10, 0, 10);
             this.linkDownloadAndInstall.Size = new Size(296, 36);
             this.linkDownloadAndInstall.TabIndex = 32;
             this.linkDownloadAndInstall.TabStop = true;
@@ -104,7 +103,6 @@ namespace Serviio.WHS2011
             this.linkManagedServer.LinkColor = SystemColors.ControlText;
             this.linkManagedServer.Location = new Point(138, 307);
             this.linkManagedServer.Name = "linkManagedServer";
-            this.linkManagedServer.Padding = new Padding(30, 5, 0, 5);
             this.linkManagedServer.Size = new Size(221, 23);
             this.linkManagedServer.TabIndex = 31;
             this.linkManagedServer.TabStop = true;

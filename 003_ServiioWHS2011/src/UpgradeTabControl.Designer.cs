@@ -63,7 +63,6 @@ namespace Serviio.WHS2011 {
             this.linkDownloadAndInstall.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkDownloadAndInstall.Location = new System.Drawing.Point(113, 226);
             this.linkDownloadAndInstall.Name = "linkDownloadAndInstall";
-            this.linkDownloadAndInstall.Padding = new System.Windows.Forms.Padding(35, 10, 0, 10);
             this.linkDownloadAndInstall.Size = new System.Drawing.Size(316, 36);
             this.linkDownloadAndInstall.TabIndex = 32;
             this.linkDownloadAndInstall.TabStop = true;
@@ -80,7 +79,6 @@ namespace Serviio.WHS2011 {
             this.linkManagedServer.LinkColor = System.Drawing.SystemColors.ControlText;
             this.linkManagedServer.Location = new System.Drawing.Point(138, 307);
             this.linkManagedServer.Name = "linkManagedServer";
-            this.linkManagedServer.Padding = new System.Windows.Forms.Padding(30, 5, 0, 5);
             this.linkManagedServer.Size = new System.Drawing.Size(221, 23);
             this.linkManagedServer.TabIndex = 31;
             this.linkManagedServer.TabStop = true;

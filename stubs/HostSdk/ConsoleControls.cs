@@ -72,7 +72,7 @@ namespace Microsoft.HomeServer.Controls
                 textBounds = new Rectangle(e.Bounds.X + image.Width + 4, e.Bounds.Y, e.Bounds.Width - image.Width - 4, e.Bounds.Height);
             }
             TextRenderer.DrawText(e.Graphics, text, e.Item.ListView.Font, textBounds, selected ? SystemColors.HighlightText : SystemColors.WindowText,
-                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
         }
     }
 
