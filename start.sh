@@ -6,7 +6,7 @@
 set -eu
 cd "$(dirname "$0")"
 dotnet build Serviio.slnx -v q -nologo
-export MONO_IOMAP=all TEMP="${TEMP:-/tmp}" MEDIA_SERVER_HOME="$PWD/stubs/MediaServer" PATH="$PWD/stubs/Notepad/bin:$PATH"
+export MONO_IOMAP=all TEMP="${TEMP:-/tmp}" MEDIA_SERVER_HOME="$PWD/stubs/MediaServer" PATH="$PWD/stubs/Notepad:$PATH"
 python3 -m http.server 8765 --bind 127.0.0.1 --directory stubs/Installer/bin/Debug/net48 >/dev/null 2>&1 &
 trap 'kill $!' EXIT
 cd examples/Host/bin/Debug/net48

@@ -119,9 +119,13 @@ namespace Tests
         public readonly string Home = Paths.TempDir();
         public readonly int InstallerExitCode;
 
-        public RegisteredService()
+        public RegisteredService(Action<string> prepare = null)
         {
             MediaServer.CopyInstall(Home);
+            if (prepare != null)
+            {
+                prepare(Home);
+            }
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Installer + "\"") { UseShellExecute = false };
             info.EnvironmentVariables["MEDIA_SERVER_HOME"] = Home;
             Process installer = Process.Start(info);
@@ -173,38 +177,62 @@ namespace Tests
             Call(target, handler, null, EventArgs.Empty);
         }
 
+        private static readonly List<Form> dialogs = new List<Form>();
+        private static readonly List<Form> windows = new List<Form>();
+
         /// <summary>
-        /// Shows a control in a window, as its host does, and lets it load.
+        /// A control shown in a window, as its host shows it. Disposing it disposes the dialogs
+        /// answered meanwhile and hides the window, which is kept: under Mono a dialog left to
+        /// the finalizer detaches from its owner there, and fails if the owner is disposed.
         /// </summary>
-        public static Form Show(Control control)
+        public sealed class Window : IDisposable
         {
-            Form window = new Form();
-            window.ClientSize = new System.Drawing.Size(982, 565);
-            control.Dock = DockStyle.Fill;
-            window.Controls.Add(control);
-            window.Show();
-            Application.DoEvents();
-            return window;
+            private readonly Form form = new Form();
+
+            public Window(Control control)
+            {
+                form.ClientSize = new System.Drawing.Size(982, 565);
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                form.Show();
+                windows.Add(form);
+                Application.DoEvents();
+            }
+
+            public void Dispose()
+            {
+                dialogs.ForEach(d => d.Dispose());
+                dialogs.Clear();
+                form.Hide();
+            }
+        }
+
+        public static Window Show(Control control)
+        {
+            return new Window(control);
         }
 
         /// <summary>
-        /// Answers the next modal dialogs, one action each, in the order they open. Returns the
-        /// titles of the dialogs answered.
+        /// Answers the next modal dialogs, one action each, in the order they open; a dialog is
+        /// answered again after another one it opened. Returns the titles of the dialogs answered.
         /// </summary>
         public static List<string> Answer(params Action<Form>[] answers)
         {
             List<string> titles = new List<string>();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            HashSet<Form> answered = new HashSet<Form>();
+            Form last = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-                if (dialog != null && queue.Count > 0)
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog != null && dialog != last && queue.Count > 0)
                 {
-                    answered.Add(dialog);
+                    last = dialog;
+                    dialogs.Add(dialog);
                     titles.Add(dialog.Text);
-                    queue.Dequeue()(dialog);
+                    // Run outside the tick: Mono's timer does not tick again inside its own handler.
+                    Action<Form> answer = queue.Dequeue();
+                    dialog.BeginInvoke((MethodInvoker)(() => answer(dialog)));
                 }
                 if (queue.Count == 0)
                 {

@@ -10,13 +10,14 @@ namespace Serviio.WHS2011
     public static class User32Helper
     {
         /// <summary>
-        /// Starts the process and returns it. With raiseEvents the process raises Exited, and with
-        /// synchronizeWithParent its events run on the parent form's thread.
+        /// Starts the process and returns it, with its argument (a file name) quoted as one. With
+        /// raiseEvents the process raises Exited, and with synchronizeWithParent its events run on
+        /// the parent form's thread.
         /// </summary>
         public static Process StartChildProcess(Form parent, string fileName, string arguments, bool useShellExecute, bool raiseEvents, bool synchronizeWithParent)
         {
             Process process = new Process();
-            process.StartInfo = new ProcessStartInfo(fileName, arguments);
+            process.StartInfo = new ProcessStartInfo(fileName, arguments == "" ? "" : "\"" + arguments + "\"");
             process.StartInfo.UseShellExecute = useShellExecute;
             process.EnableRaisingEvents = raiseEvents;
             if (synchronizeWithParent)

@@ -62,8 +62,8 @@ namespace BrightIdeasSoftware
 
         public void SetObjects(IEnumerable collection)
         {
-            objects = collection == null ? new List<object>() : collection.Cast<object>().ToList();
             SelectedIndices.Clear();
+            objects = collection == null ? new List<object>() : collection.Cast<object>().ToList();
             VirtualListSize = objects.Count;
             Invalidate();
         }
