@@ -58,7 +58,15 @@ namespace Tests
             Port = FreePort();
             process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Home, "bin", "MediaServer.exe") + "\" " + Port) { UseShellExecute = false });
             Conn = new ServiioConnection("127.0.0.1", Port);
-            WaitFor(() => Conn.IsAvailable, 20);
+            try
+            {
+                WaitFor(() => Conn.IsAvailable, 20);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public static void CopyInstall(string home)

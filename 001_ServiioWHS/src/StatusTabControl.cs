@@ -138,6 +138,9 @@ namespace Serviio.WHS
                 // SubItems[1], because SubItems[0] is the item text.
                 foreach (ServiioDevice device in conn.Status.Devices)
                 {
+                    // The host name may arrive after the row is drawn. This handler patches the
+                    // Host Name cell when it does.
+                    device.OnHostUpdated += new ServiioDevice.HostUpdatedHandler(HostNameUpdated);
                     item = new ListViewItem(device.Name);
                     // The image keys must match the keys registered in StatusTabControl_Load.
                     item.ImageKey = "GENERIC";
@@ -154,9 +157,6 @@ namespace Serviio.WHS
 
                     this.listViewDevices.Items.Add(item);
 
-                    // The host name may arrive after the row is drawn. This handler patches the
-                    // Host Name cell when it does.
-                    device.OnHostUpdated += new ServiioDevice.HostUpdatedHandler(HostNameUpdated);
                 }
             }
             catch (Exception e)

@@ -44,7 +44,7 @@ namespace Microsoft.HomeServer.Controls
 
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {
-            e.DrawDefault = true;
+            ListRowPainter.DrawHeader(e);
         }
 
         protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
@@ -60,6 +60,13 @@ namespace Microsoft.HomeServer.Controls
     /// </summary>
     internal static class ListRowPainter
     {
+        internal static void DrawHeader(DrawListViewColumnHeaderEventArgs e)
+        {
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, e.Header.Text, e.Font, e.Bounds, SystemColors.ControlText,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+        }
+
         internal static void Draw(DrawListViewSubItemEventArgs e, ImageList images, string imageKey, string text)
         {
             bool selected = e.Item.Selected;

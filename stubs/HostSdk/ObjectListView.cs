@@ -99,7 +99,7 @@ namespace BrightIdeasSoftware
 
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {
-            e.DrawDefault = true;
+            ListRowPainter.DrawHeader(e);
         }
 
         protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
