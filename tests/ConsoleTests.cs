@@ -288,38 +288,25 @@ namespace Tests
         [Fact]
         public void ServerLogAndConfigurationFilesAreOpenedFromTheAdvancedPage()
         {
-            string tools = Paths.TempDir();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            try
+            using (RecordingNotepad notepad = new RecordingNotepad())
+            using (new RegisteredService())
             {
-                File.WriteAllText(Path.Combine(tools, "notepad.exe"), "#!/bin/sh\nprintf '%s\\n' \"$*\" >> \"" + tools + "/opened\"\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + tools + "/notepad.exe").WaitForExit();
-                Environment.SetEnvironmentVariable("PATH", tools + ":" + path);
-                using (new RegisteredService())
+                ServiioConnection conn = new ServiioConnection();
+                Assert.True(conn.StartServiioService(true));
+                AdvancedTabControl page = new AdvancedTabControl();
+                using (Ui.Show(page))
                 {
-                    ServiioConnection conn = new ServiioConnection();
-                    Assert.True(conn.StartServiioService(true));
-                    AdvancedTabControl page = new AdvancedTabControl();
-                    using (Ui.Show(page))
-                    {
-                        page.Initialize(conn);
-                        Ui.Click(page, "buttonLogFile_Click");
-                        MediaServer.WaitFor(() => File.Exists(tools + "/opened"), 10);
-                        Ui.Click(page, "buttonLogConfigFile_Click");
-                        Ui.Click(page, "buttonProfilesFile_Click");
-                        MediaServer.WaitFor(() => File.ReadAllLines(tools + "/opened").Length == 3, 10);
-                        string[] opened = File.ReadAllLines(tools + "/opened");
-                        Assert.Equal(conn.ServiceFilePath + "\\..\\log\\serviio.log", opened[0]);
-                        Assert.True(File.Exists(opened[0]));
-                        Assert.Contains(conn.ServiceFilePath + "\\..\\config\\log4j.xml", opened);
-                        Assert.Contains(conn.ServiceFilePath + "\\..\\config\\profiles.xml", opened);
-                    }
+                    page.Initialize(conn);
+                    Ui.Click(page, "buttonLogFile_Click");
+                    MediaServer.WaitFor(() => notepad.Opened.Length == 1, 10);
+                    Ui.Click(page, "buttonLogConfigFile_Click");
+                    Ui.Click(page, "buttonProfilesFile_Click");
+                    MediaServer.WaitFor(() => notepad.Opened.Length == 3, 10);
+                    Assert.Equal(conn.ServiceFilePath + "\\..\\log\\serviio.log", notepad.Opened[0]);
+                    Assert.True(File.Exists(notepad.Opened[0]));
+                    Assert.Contains(conn.ServiceFilePath + "\\..\\config\\log4j.xml", notepad.Opened);
+                    Assert.Contains(conn.ServiceFilePath + "\\..\\config\\profiles.xml", notepad.Opened);
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Directory.Delete(tools, true);
             }
         }
     }

@@ -441,35 +441,23 @@ namespace Tests
         [Fact]
         public void ServerLogAndConfigurationFilesAreOpened()
         {
-            string tools = Paths.TempDir();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            try
+            using (RecordingNotepad notepad = new RecordingNotepad())
+            using (new RegisteredService())
             {
-                File.WriteAllText(Path.Combine(tools, "notepad.exe"), "#!/bin/sh\nprintf '%s\\n' \"$*\" >> \"" + tools + "/opened\"\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + tools + "/notepad.exe").WaitForExit();
-                Environment.SetEnvironmentVariable("PATH", tools + ":" + path);
-                using (new RegisteredService())
+                ServiioConnection conn = new ServiioConnection();
+                Assert.True(conn.StartServiioService(true));
+                AdvancedTabControl page = new AdvancedTabControl();
+                using (Ui.Show(page))
                 {
-                    ServiioConnection conn = new ServiioConnection();
-                    Assert.True(conn.StartServiioService(true));
-                    AdvancedTabControl page = new AdvancedTabControl();
-                    using (Ui.Show(page))
-                    {
-                        page.Initialize(conn);
-                        Ui.Call(page, "linkViewLog_LinkClicked", null, null);
-                        Ui.Call(page, "linkLogConfigFile_LinkClicked", null, null);
-                        Ui.Call(page, "linkProfilesFile_LinkClicked", null, null);
-                        string[] expected = { "\\..\\log\\serviio.log", "\\..\\config\\log4j.xml", "\\..\\config\\profiles.xml" };
-                        MediaServer.WaitFor(() => File.Exists(tools + "/opened") && File.ReadAllLines(tools + "/opened").Length == 3, 10);
-                        Assert.Equal(expected.Select(e => conn.ServiceFilePath + e).OrderBy(e => e), File.ReadAllLines(tools + "/opened").OrderBy(e => e));
-                        Assert.True(File.Exists(conn.ServiceFilePath + expected[2]));
-                    }
+                    page.Initialize(conn);
+                    Ui.Call(page, "linkViewLog_LinkClicked", null, null);
+                    Ui.Call(page, "linkLogConfigFile_LinkClicked", null, null);
+                    Ui.Call(page, "linkProfilesFile_LinkClicked", null, null);
+                    string[] expected = { "\\..\\log\\serviio.log", "\\..\\config\\log4j.xml", "\\..\\config\\profiles.xml" };
+                    MediaServer.WaitFor(() => notepad.Opened.Length == 3, 10);
+                    Assert.Equal(expected.Select(e => conn.ServiceFilePath + e).OrderBy(e => e), notepad.Opened.OrderBy(e => e));
+                    Assert.True(File.Exists(conn.ServiceFilePath + expected[2]));
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Directory.Delete(tools, true);
             }
         }
 

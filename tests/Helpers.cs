@@ -163,6 +163,33 @@ namespace Tests
     }
 
     /// <summary>
+    /// A notepad.exe first on PATH that records the file it is asked to open.
+    /// </summary>
+    public sealed class RecordingNotepad : IDisposable
+    {
+        private readonly string dir = Paths.TempDir();
+        private readonly string path = Environment.GetEnvironmentVariable("PATH");
+
+        public RecordingNotepad()
+        {
+            File.WriteAllText(Path.Combine(dir, "notepad.exe"), "#!/bin/sh\nprintf '%s\\n' \"$*\" >> \"" + dir + "/opened\"\n");
+            Process.Start("chmod", "+x " + dir + "/notepad.exe").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+        }
+
+        public string[] Opened
+        {
+            get { return File.Exists(dir + "/opened") ? File.ReadAllLines(dir + "/opened") : new string[0]; }
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    /// <summary>
     /// Drives the add-ins' controls: private members by name, and modal dialogs answered in
     /// the order they open.
     /// </summary>
