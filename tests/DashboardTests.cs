@@ -439,6 +439,32 @@ namespace Tests
         }
 
         [Fact]
+        public void UsedDialogsDoNotBringTheHostDownWhenCollected()
+        {
+            AdvancedTabControl page = new AdvancedTabControl();
+            using (Ui.Show(page))
+            {
+                for (int i = 0; i < 5; i++)
+                {
+                    var asked = Ui.Answer(
+                        dialog =>
+                        {
+                            Ui.Field<RadioButton>(dialog, "radioOther").Checked = true;
+                            Ui.Field<TextBox>(dialog, "textBoxUsername").Text = "";
+                            Ui.Press(dialog, "OK");
+                        },
+                        box => Ui.Press(box, "OK"),
+                        dialog => Ui.Press(dialog, "Cancel"));
+                    Ui.Call(page, "linkServiceAccount_LinkClicked", null, null);
+                    Assert.Equal(3, asked.Count);
+                }
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
         public void ServerLogAndConfigurationFilesAreOpened()
         {
             using (RecordingNotepad notepad = new RecordingNotepad())

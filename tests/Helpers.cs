@@ -212,13 +212,12 @@ namespace Tests
             Call(target, handler, null, EventArgs.Empty);
         }
 
-        private static readonly List<Form> dialogs = new List<Form>();
         private static readonly List<Form> windows = new List<Form>();
 
         /// <summary>
-        /// A control shown in a window, as its host shows it. Disposing it disposes the dialogs
-        /// answered meanwhile and hides the window, which is kept: under Mono a dialog left to
-        /// the finalizer detaches from its owner there, and fails if the owner is disposed.
+        /// A control shown in a window, as its host shows it. Disposing it hides the window, which
+        /// is kept, as a host keeps its own: message boxes owned by it are detached from it when
+        /// they are finalized.
         /// </summary>
         public sealed class Window : IDisposable
         {
@@ -236,8 +235,6 @@ namespace Tests
 
             public void Dispose()
             {
-                dialogs.ForEach(d => d.Dispose());
-                dialogs.Clear();
                 form.Hide();
             }
         }
@@ -263,7 +260,6 @@ namespace Tests
                 if (dialog != null && dialog != last && queue.Count > 0)
                 {
                     last = dialog;
-                    dialogs.Add(dialog);
                     titles.Add(dialog.Text);
                     // Run outside the tick: Mono's timer does not tick again inside its own handler.
                     Action<Form> answer = queue.Dequeue();

@@ -49,6 +49,8 @@ namespace Serviio.WHS
             } catch (Exception ex) {
                 log.Error(ex);
                 return null;
+            } finally {
+                this.Dispose();
             }
         }
 
@@ -74,6 +76,8 @@ namespace Serviio.WHS
             } catch (Exception ex) {
                 log.Error(ex);
                 return false;
+            } finally {
+                this.Dispose();
             }
         }
 

@@ -45,6 +45,8 @@ namespace Serviio.WHS
             } catch (Exception ex) {
                 log.Error(ex);
                 return null;
+            } finally {
+                this.Dispose();
             }
         }
 
@@ -73,6 +75,8 @@ namespace Serviio.WHS
             } catch (Exception ex) {
                 log.Error(ex);
                 return false;
+            } finally {
+                this.Dispose();
             }
         }
 

@@ -40,6 +40,8 @@ namespace Serviio.WHS
 			} catch (Exception ex) {
 				log.Error(ex);
 				return false;
+			} finally {
+				Dispose();
 			}
 		}
 

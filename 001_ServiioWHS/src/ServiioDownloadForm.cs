@@ -136,6 +136,8 @@ namespace Serviio.WHS {
                 }
             } catch (Exception exception) {
                 log.Error(exception);
+            } finally {
+                this.Dispose();
             }
             return null;
         }

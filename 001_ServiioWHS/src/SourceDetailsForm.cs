@@ -71,6 +71,10 @@ namespace Serviio.WHS
             } catch (Exception ex) {
 				log.Error(ex);
                 return null;
+            } finally {
+                // Under Mono an undisposed dialog is detached from its owner by the finalizer,
+                // off the UI thread, which brings the host down.
+                this.Dispose();
             }
         }
 
@@ -114,6 +118,8 @@ namespace Serviio.WHS
             } catch (Exception ex) {
 				log.Error(ex);
                 return false;
+            } finally {
+                this.Dispose();
             }
         }
 

@@ -311,6 +311,10 @@ namespace Serviio.WHS2011
             {
                 log.Error(ee);
             }
+            finally
+            {
+                this.Dispose();
+            }
             return false;
         }
 
