@@ -129,6 +129,7 @@ namespace Tests
 
         public RegisteredService(Action<string> prepare = null)
         {
+            Registry.LocalMachine.DeleteSubKeyTree(KeyPath, false);
             MediaServer.CopyInstall(Home);
             if (prepare != null)
             {
