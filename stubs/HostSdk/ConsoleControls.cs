@@ -89,6 +89,15 @@ namespace Microsoft.HomeServer.Controls
 
     public class WizardDescriptionLabel : Label
     {
+        // A description wraps within its maximum width (Mono's Label would keep it on one line).
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (MaximumSize.Width <= 0)
+            {
+                return base.GetPreferredSize(proposedSize);
+            }
+            return TextRenderer.MeasureText(Text, Font, new Size(MaximumSize.Width, 0), TextFormatFlags.WordBreak);
+        }
     }
 
     public class WizardPageFieldLabel : Label
