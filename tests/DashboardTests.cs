@@ -323,16 +323,33 @@ namespace Tests
                 using (Ui.Show(page))
                 {
                     page.Initialize(server.Conn);
+                    object[] shown = null;
                     Ui.Answer(dialog =>
                     {
                         Ui.Field<ComboBox>(dialog, "comboBoxLanguage").SelectedValue = "de";
                         Ui.Field<CheckBox>(dialog, "checkboxParentTitle").Checked = true;
                         DataGridView grid = Ui.Field<DataGridView>(dialog, "dataGridViewCategories");
+                        // As a user does: the pointer makes the cell current, a click opens its
+                        // drop-down, a label is picked (or none) and the pointer leaves.
+                        Action<int, string> choose = (row, label) =>
+                        {
+                            Ui.Call(dialog, "dataGridViewCategories_CellMouseEnter", grid, new DataGridViewCellEventArgs(1, row));
+                            grid.BeginEdit(true);
+                            ComboBox dropDown = (ComboBox)grid.EditingControl;
+                            if (label != null)
+                            {
+                                dropDown.SelectedIndex = dropDown.FindStringExact(label);
+                            }
+                            Ui.Call(dialog, "dataGridViewCategories_CellMouseLeave", grid, new DataGridViewCellEventArgs(1, row));
+                        };
                         Assert.Equal("A_AR", grid.Rows[4].Cells[2].Value);
-                        grid.Rows[4].Cells[1].Value = "DISABLED";
+                        choose(5, null);
+                        choose(4, "Disabled");
+                        shown = new[] { grid.Rows[4].Cells[1].FormattedValue, grid.Rows[5].Cells[1].FormattedValue };
                         Ui.Press(dialog, "Save");
                     });
                     Ui.Call(page, "linkPresentationOptions_LinkClicked", null, null);
+                    Assert.Equal(new object[] { "Disabled", "Display Content Only" }, shown);
                     ServiioPresentation saved = new ServiioConnection("127.0.0.1", server.Port).Presentation;
                     Assert.Equal("de", saved.Language);
                     Assert.True(saved.ShowParentCategoryTitle);

@@ -179,6 +179,8 @@ namespace Serviio.WHS
 			this.dataGridViewCategories.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.dataGridViewCategories.Size = new System.Drawing.Size(300, 303);
 			this.dataGridViewCategories.TabIndex = 8;
+			this.dataGridViewCategories.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewCategories_CellEndEdit);
+			this.dataGridViewCategories.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewCategories_CellFormatting);
 			this.dataGridViewCategories.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewCategories_CellMouseEnter);
 			this.dataGridViewCategories.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewCategories_CellMouseLeave);
 			this.dataGridViewCategories.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridViewCategories_EditingControlShowing);

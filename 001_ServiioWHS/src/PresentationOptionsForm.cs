@@ -195,6 +195,9 @@ namespace Serviio.WHS
 						// editing control is shown again.
 						cb.SelectedIndexChanged -= new EventHandler(cbm_SelectedIndexChanged);
 						cb.SelectedIndexChanged += new EventHandler(cbm_SelectedIndexChanged);
+						// Mono opens the drop-down on the first choice; Windows already shows the
+						// cell's own.
+						cb.SelectedValue = dataGridViewCategories.CurrentCell.Value;
 					}
 				}
 			} catch (Exception ex) {
@@ -211,6 +214,38 @@ namespace Serviio.WHS
 						SetChildrenReadOnly(selectedRow);
 					} else {
 						SetChildrenNormal(selectedRow);
+					}
+				}
+			} catch (Exception ex) {
+				log.Error(ex);
+			}
+		}
+
+		private void dataGridViewCategories_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+			try {
+				// Shows a visibility key as its label, which Windows does from DisplayMember and
+				// Mono does not.
+				if (e.ColumnIndex == 1) {
+					foreach (KeyValuePair<string, string> choice in ServiioBrowsingCategory.VisibilityChoices) {
+						if (choice.Key.Equals(e.Value)) {
+							e.Value = choice.Value;
+							e.FormattingApplied = true;
+						}
+					}
+				}
+			} catch (Exception ex) {
+				log.Error(ex);
+			}
+		}
+
+		private void dataGridViewCategories_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
+			try {
+				// Mono commits the drop-down's text, a label; Windows commits its ValueMember, the
+				// key that the rows hold.
+				DataGridViewCell cell = dataGridViewCategories.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				foreach (KeyValuePair<string, string> choice in ServiioBrowsingCategory.VisibilityChoices) {
+					if (choice.Value.Equals(cell.Value)) {
+						cell.Value = choice.Key;
 					}
 				}
 			} catch (Exception ex) {
