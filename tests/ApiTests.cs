@@ -102,6 +102,11 @@ namespace Tests
                 Assert.True(server.Conn.Metadata.Update());
                 server.Conn.Presentation.FlatCategories.Single(c => c.Id == "A_AR").Visibility = ServiioBrowsingCategory.Visibilities.Disabled;
                 server.Conn.Presentation.ShowParentCategoryTitle = true;
+                ServiioBrowsingCategory albums = server.Conn.Presentation.FlatCategories.Single(c => c.Id == "A_AL");
+                albums.VisibilityString = "HIDDEN";
+                albums.Visibility = albums.Visibility;
+                Assert.Equal("HIDDEN", albums.VisibilityString);
+                albums.Visibility = ServiioBrowsingCategory.Visibilities.ContentDisplayed;
                 Assert.True(server.Conn.Presentation.Update());
                 server.Conn.Transcoding.NumberOfThreads = 2;
                 server.Conn.Transcoding.TranscodingFolderLocation = "/var/tmp";

@@ -24,6 +24,12 @@ namespace Tests
                 Assert.Equal(ServiioServiceStatus.Stopped, conn.ServiceStatus);
                 Assert.Equal(Path.Combine(service.Home, "bin").Replace('/', '\\'), conn.ServiceFilePath);
                 Assert.False(conn.StopServiioService(true));
+                // Windows quotes a path with spaces; the folder is the same.
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegisteredService.KeyPath, true))
+                {
+                    key.SetValue("ImagePath", "\"" + key.GetValue("ImagePath") + "\"");
+                }
+                Assert.Equal(Path.Combine(service.Home, "bin").Replace('/', '\\'), conn.ServiceFilePath);
 
                 Assert.True(conn.StartServiioService(true));
                 Assert.Equal(ServiioServiceStatus.Started, conn.ServiceStatus);

@@ -90,8 +90,10 @@ namespace Serviio.API
             set
             {
                 // Stores the technical string, which is what the presentation Update sends.
-                // Visibility is always derived from VisibilityString and never stored.
-                VisibilityString = visibilityStrings[(int)value];
+                // Visibility is always derived from VisibilityString and never stored. Unknown
+                // has no string: an unrecognised one is kept as it is, a known one becomes null.
+                if (value != Visibility)
+                    VisibilityString = value == Visibilities.Unknown ? null : visibilityStrings[(int)value];
             }
         }
         /// <summary>

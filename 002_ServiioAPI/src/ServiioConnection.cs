@@ -167,12 +167,14 @@ namespace Serviio.API
                 try
                 {
                     // ImagePath holds the service executable path, and the directory part is
-                    // everything before the last backslash. A quoted path keeps its leading quote,
-                    // and a missing key or value yields "".
-                    RegistryKey key = Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Services\\Serviio");
-                    String path = key.GetValue("ImagePath").ToString();
-                    String dir = path.Substring(0, path.LastIndexOf("\\"));
-                    return dir;
+                    // everything before the last backslash. The quotes of a quoted path are
+                    // dropped, and a missing key or value yields "".
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Services\\Serviio"))
+                    {
+                        String path = key.GetValue("ImagePath").ToString().Trim('"');
+                        String dir = path.Substring(0, path.LastIndexOf("\\"));
+                        return dir;
+                    }
                 }
                 catch
                 {

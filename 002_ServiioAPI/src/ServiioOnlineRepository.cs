@@ -11,7 +11,7 @@ namespace Serviio.API
         #region members
         /// <summary>
         /// The order must match FileTypes, because the setter indexes this array with the enum
-        /// value. Setting Unknown (index 3) throws IndexOutOfRangeException.
+        /// value. Unknown has no string here; setting it stores null.
         /// </summary>
         private String[] fileTypeStrings = { "IMAGE", "AUDIO", "VIDEO" };
         #endregion members
@@ -77,7 +77,7 @@ namespace Serviio.API
             }
             set
             {
-                FileTypeString = fileTypeStrings[(int)value];
+                FileTypeString = value == FileTypes.Unknown ? null : fileTypeStrings[(int)value];
             }
         }
 
