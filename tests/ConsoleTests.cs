@@ -86,6 +86,7 @@ namespace Tests
                     Assert.Equal("Generic DLNA device", list.Items[1].SubItems[3].Text);
 
                     list.Items[1].Selected = true;
+                    Ui.OnlyDeleteKeyAsksToRemove(list);
                     Ui.Answer(box => Ui.Press(box, "Yes"));
                     Ui.Click(page, "buttonRemove_Click");
                     Assert.Single(new ServiioConnection("127.0.0.1", server.Port).Status.Devices);
@@ -130,6 +131,8 @@ namespace Tests
                     });
                     Ui.Call(page, "EditFolder", folders.Items[0]);
                     Assert.Equal("/srv/pictures", new ServiioConnection("127.0.0.1", server.Port).Repository.SharedFolders.Single().FolderPath);
+                    folders.Items[0].Selected = true;
+                    Ui.OnlyDeleteKeyAsksToRemove(folders);
                     Ui.Answer(box => Ui.Press(box, "Yes"));
                     Ui.Call(page, "RemoveFolder", folders.Items[0]);
                     Assert.Empty(folders.Items);
@@ -159,6 +162,7 @@ namespace Tests
                     sources.Items[0].Selected = true;
                     Ui.Click(page, "buttonRefreshOnlineRepository_Click");
                     Assert.Contains("Refreshing online repository " + source.Id, server.Log);
+                    Ui.OnlyDeleteKeyAsksToRemove(sources);
                     Ui.Answer(box => Ui.Press(box, "Yes"));
                     Ui.Call(page, "RemoveRepository", sources.Items[0]);
                     Assert.Empty(new ServiioConnection("127.0.0.1", server.Port).Repository.OnlineRepositories);

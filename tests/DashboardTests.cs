@@ -50,6 +50,7 @@ namespace Tests
                     Assert.Equal("3", new ServiioConnection("127.0.0.1", server.Port).Status.Devices.Single(d => d.Name == "Kitchen Radio").ProfileId);
 
                     list.SelectedIndex = 1;
+                    Ui.OnlyDeleteKeyAsksToRemove(list);
                     Ui.Answer(dialog => Ui.Press(dialog, "No"));
                     Ui.Click(page, "buttonRemove_Click");
                     Assert.Equal(2, new ServiioConnection("127.0.0.1", server.Port).Status.Devices.Count);
@@ -121,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DownloadAndInstallRunsTheInstallerAndDeletesIt()
+        public void AFailedDownloadLeavesNoInstallerAndDownloadAndInstallRunsTheInstallerAndDeletesIt()
         {
             Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(RegisteredService.KeyPath, false);
             string home = Paths.TempDir();
@@ -133,15 +134,29 @@ namespace Tests
                 string port = MediaServer.FreePort();
                 web.Prefixes.Add("http://127.0.0.1:" + port + "/");
                 web.Start();
-                web.BeginGetContext(result =>
+                // The first request fails with a server error, the next one gets the installer.
+                int requests = 0;
+                AsyncCallback serve = null;
+                serve = result =>
                 {
                     var context = web.EndGetContext(result);
-                    byte[] installer = File.ReadAllBytes(RegisteredService.Installer);
-                    context.Response.OutputStream.Write(installer, 0, installer.Length);
+                    if (requests++ == 0)
+                    {
+                        context.Response.StatusCode = 404;
+                        web.BeginGetContext(serve, null);
+                    }
+                    else
+                    {
+                        byte[] installer = File.ReadAllBytes(RegisteredService.Installer);
+                        context.Response.OutputStream.Write(installer, 0, installer.Length);
+                    }
                     context.Response.Close();
-                }, null);
+                };
+                web.BeginGetContext(serve, null);
                 Serviio.WHS2011.Properties.Settings.Default["ServiioDownloadHost"] = "http://127.0.0.1:" + port + "/";
                 string downloaded = Path.Combine(Path.GetTempPath(), Serviio.WHS2011.Properties.Settings.Default.ServiioDownloadFile);
+                Assert.Null(new Serviio.WHS.ServiioDownloadForm().Download());
+                Assert.False(File.Exists(downloaded));
 
                 UnavailableTabControl page = new UnavailableTabControl();
                 using (Ui.Show(page))
@@ -228,6 +243,7 @@ namespace Tests
                     Assert.True(new ServiioConnection("127.0.0.1", server.Port).Repository.SharedFolders.Single().ShareVideo);
 
                     list.SelectedIndex = 0;
+                    Ui.OnlyDeleteKeyAsksToRemove(list);
                     Ui.Answer(box => Ui.Press(box, "Yes"));
                     Ui.Click(page, "buttonRemove_Click");
                     Assert.Empty(new ServiioConnection("127.0.0.1", server.Port).Repository.SharedFolders);
@@ -275,6 +291,7 @@ namespace Tests
                     Assert.Contains("Refreshing online repository " + source.Id, server.Log);
 
                     list.SelectedIndex = 0;
+                    Ui.OnlyDeleteKeyAsksToRemove(list);
                     Ui.Answer(box => Ui.Press(box, "Yes"));
                     Ui.Click(page, "buttonOnlineRemove_Click");
                     Assert.Empty(new ServiioConnection("127.0.0.1", server.Port).Repository.OnlineRepositories);

@@ -281,6 +281,32 @@ namespace Tests
             button.PerformClick();
         }
 
+        /// <summary>
+        /// Raises a key as the control gets it from the keyboard: KeyDown, then KeyPress for a key
+        /// that types a character.
+        /// </summary>
+        public static void Key(Control control, Keys key, char typed = '\0')
+        {
+            Call(control, "OnKeyDown", new KeyEventArgs(key));
+            if (typed != '\0')
+            {
+                Call(control, "OnKeyPress", new KeyPressEventArgs(typed));
+            }
+        }
+
+        /// <summary>
+        /// On a list with a row selected: typing '.' asks nothing, and the Delete key asks to remove
+        /// the row, which is answered No.
+        /// </summary>
+        public static void OnlyDeleteKeyAsksToRemove(Control list)
+        {
+            List<string> asked = Answer(box => Press(box, "No"));
+            Key(list, Keys.OemPeriod, '.');
+            Assert.Empty(asked);
+            Key(list, Keys.Delete);
+            Assert.Equal(new[] { "Remove confirmation" }, asked);
+        }
+
         public static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)

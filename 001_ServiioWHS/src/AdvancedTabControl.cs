@@ -961,6 +961,9 @@ namespace Serviio.WHS
                 this.comboBoxCpus.SelectedValue = this.conn.Transcoding.NumberOfThreads.ToString();
                 this.checkBoxAudioDownmixing.Checked = this.conn.Transcoding.AudioDownmixing;
                 this.checkBoxBestVideoQuality.Checked = this.conn.Transcoding.BestVideoQuality;
+                // Set here too: an unchanged box raises no CheckedChanged.
+                this.groupBoxTranscodingGeneral.Enabled = this.checkBoxEnableTranscoding.Checked;
+                this.groupBoxTranscodingVideo.Enabled = this.checkBoxEnableTranscoding.Checked;
                 this.buttonSaveTranscoding.Enabled = false;
                 this.buttonCancelTranscoding.Enabled = false;
             }
@@ -1310,8 +1313,8 @@ namespace Serviio.WHS
             try
             {
                 // Fields are assigned in this order before Update. If parsing the CPU value
-                // throws, the enabled flag and folder are already set on conn.Transcoding, and the
-                // repopulate below shows them.
+                // throws, the enabled flag and folder are already set on conn.Transcoding; the
+                // catch reloads it from the server, so the repopulate below shows saved values.
                 this.conn.Transcoding.TranscodingEnabled = this.checkBoxEnableTranscoding.Checked;
                 // The text is sent exactly as typed; an empty box sends an empty string.
                 this.conn.Transcoding.TranscodingFolderLocation = this.textBoxFolderPath.Text;

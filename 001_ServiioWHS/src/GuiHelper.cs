@@ -23,10 +23,16 @@ namespace Serviio.WHS
             // An angle of 0 runs the gradient horizontally, white at left to blue at right.
             LinearGradientBrush b = new LinearGradientBrush(rect, Color.White, Color.FromArgb(57, 105, 165),0f);
             g.FillRectangle(b, rect);
+            b.Dispose();
             g.DrawImageUnscaled(image, 2, 2);
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             // Text starts at x=28 to clear the icon drawn at x=2.
-            g.DrawString(titleText, new Font(new FontFamily("Tahoma"),10,FontStyle.Bold), new SolidBrush(Color.FromArgb(57,69,90)), 28, 6);
+            using (FontFamily family = new FontFamily("Tahoma"))
+            using (Font font = new Font(family,10,FontStyle.Bold))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(57,69,90)))
+            {
+                g.DrawString(titleText, font, brush, 28, 6);
+            }
 
             // Draw the border last so it sits on top of the gradient.
             PanelBorder(target, panel);
@@ -64,7 +70,7 @@ namespace Serviio.WHS
             {
                 g.DrawLine(p, new Point(x1, y2), new Point(x2, y2));
             }
-            
+            p.Dispose();
         }
 
         public static void ToolStripBorder(PaintEventArgs target, ToolStrip toolStrip)
@@ -92,6 +98,8 @@ namespace Serviio.WHS
 
             // Draw this after the wider back-colour lines so they don't paint over it.
             g.DrawLine(p, new Point(x1, y2), new Point(x2, y2));
+            p.Dispose();
+            p2.Dispose();
         }
 
         public class BorderSides

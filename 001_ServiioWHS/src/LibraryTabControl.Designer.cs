@@ -610,7 +610,7 @@ namespace Serviio.WHS
 			this.listViewFolders.TabIndex = 11;
 			this.listViewFolders.UseCompatibleStateImageBehavior = false;
 			this.listViewFolders.View = System.Windows.Forms.View.Details;
-			this.listViewFolders.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewFolders_KeyPress);
+			this.listViewFolders.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewFolders_KeyDown);
 			this.listViewFolders.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewFolders_MouseDoubleClick);
 			// 
 			// colVideos
@@ -733,7 +733,7 @@ namespace Serviio.WHS
 			this.listViewOnlineSources.TabIndex = 13;
 			this.listViewOnlineSources.UseCompatibleStateImageBehavior = false;
 			this.listViewOnlineSources.View = System.Windows.Forms.View.Details;
-			this.listViewOnlineSources.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewOnlineSources_KeyPress);
+			this.listViewOnlineSources.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewOnlineSources_KeyDown);
 			this.listViewOnlineSources.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewOnlineSources_MouseDoubleClick);
 			// 
 			// colOnlineVideos

@@ -444,15 +444,15 @@ namespace Serviio.WHS {
 			}
 		}
 		
-		private void listViewFolders_KeyPress(object sender, KeyPressEventArgs e) {
+		private void listViewFolders_KeyDown(object sender, KeyEventArgs e) {
 			try {
 				if (listViewFolders.SelectedItems.Count == 0)
 						return;
 				
-				// Char 13 is Enter, which edits the selected folder.
-				if (e.KeyChar == (char)13)
+				// Enter edits the selected folder, Delete removes it.
+				if (e.KeyCode == Keys.Enter)
 						EditFolder(listViewFolders.SelectedItems[0]);
-				else if (e.KeyChar == (char)46)
+				else if (e.KeyCode == Keys.Delete)
 						RemoveFolder(listViewFolders.SelectedItems[0]);
 			} catch (Exception ex) {
 				log.Error(ex);
@@ -516,7 +516,8 @@ namespace Serviio.WHS {
 				conn.Repository.MaxNumberOfItemsForOnlineFeeds = (int) comboBoxMaxNumberOfItemsForOnlineFeeds.SelectedValue;
 				// A bad Expire After value returns here before PopulateOptions at the end runs.
 				// The user's entries stay on screen and Save stays enabled, so they can be
-				// corrected.
+				// corrected; the repository is reloaded, so the values assigned above are not
+				// kept as if saved.
 				try {
 					conn.Repository.OnlineFeedExpiryInterval = Int32.Parse(textBoxOnlineFeedExpiryInterval.Text);
 				} catch {
@@ -524,6 +525,7 @@ namespace Serviio.WHS {
                                  "Invalid Value",
                                  MessageBoxButtons.OK,
                                  MessageBoxIcon.Error);
+					conn.Repository.Refresh();
 					return;
 				}
 				conn.Repository.OnlineContentPreferredQuality = (string) comboBoxOnlineContentPreferredQuality.SelectedValue;
@@ -651,15 +653,15 @@ namespace Serviio.WHS {
 			}
 		}
 		
-		private void listViewOnlineSources_KeyPress(object sender, KeyPressEventArgs e) {
+		private void listViewOnlineSources_KeyDown(object sender, KeyEventArgs e) {
 			try {
 				if (listViewOnlineSources.SelectedItems.Count == 0)
 						return;
 				
-				// Char 13 is Enter, which edits the selected source.
-				if (e.KeyChar == (char)13)
+				// Enter edits the selected source, Delete removes it.
+				if (e.KeyCode == Keys.Enter)
 						EditRepository(listViewOnlineSources.SelectedItems[0]);
-				else if (e.KeyChar == (char)46)
+				else if (e.KeyCode == Keys.Delete)
 						RemoveRepository(listViewOnlineSources.SelectedItems[0]);
 			} catch (Exception ex) {
 				log.Error(ex);

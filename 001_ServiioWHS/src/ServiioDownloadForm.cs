@@ -28,6 +28,9 @@ namespace Serviio.WHS {
             if (disposing && (this.components != null)) {
                 this.components.Dispose();
             }
+            if (disposing) {
+                this.wc.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -144,10 +147,15 @@ namespace Serviio.WHS {
 
         private void DownloadFileCompleted(object sender, AsyncCompletedEventArgs e) {
             try {
-                if (e.Cancelled && File.Exists(this.localFileName)) {
+                // A cancelled or failed download leaves no file behind, so it is not taken for
+                // the installer now or by a later call.
+                if ((e.Cancelled || e.Error != null) && File.Exists(this.localFileName)) {
                     File.Delete(this.localFileName);
                 }
-                base.DialogResult = e.Cancelled ? DialogResult.Cancel : DialogResult.OK;
+                if (e.Error != null) {
+                    log.Error(e.Error);
+                }
+                base.DialogResult = e.Cancelled || e.Error != null ? DialogResult.Cancel : DialogResult.OK;
                 base.Close();
             } catch (Exception exception) {
                 log.Error(exception);

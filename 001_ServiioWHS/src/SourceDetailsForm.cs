@@ -103,7 +103,8 @@ namespace Serviio.WHS
                 if (this.ShowDialog() == DialogResult.OK)
                 {
                     repository.RepositoryName = this.textBoxSourceName.Text;
-                    repository.RepositoryType = this.comboBoxSourceType.SelectedValue.ToString();
+                    // A type missing from the reference list shows no selection and is kept.
+                    repository.RepositoryType = (string)this.comboBoxSourceType.SelectedValue ?? repository.RepositoryType;
                     repository.ContentURL = this.textBoxSourceURL.Text;
                     repository.Enabled = this.checkBoxEnabled.Checked;
                     // Same fallback as in New: MUSIC unless Photos or Video is checked.

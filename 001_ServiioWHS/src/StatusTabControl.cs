@@ -409,7 +409,7 @@ namespace Serviio.WHS
             }
         }
 
-        private void listViewDevices_KeyPress(object sender, KeyPressEventArgs e)
+        private void listViewDevices_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
@@ -419,11 +419,11 @@ namespace Serviio.WHS
                 }
 
                 // hit Enter key
-                if (e.KeyChar == (char)13)
+                if (e.KeyCode == Keys.Enter)
                 {
                     this.EditItem(this.listViewDevices.SelectedItems[0]);
                 }
-                else if (e.KeyChar == (char)46) // hit '.' key
+                else if (e.KeyCode == Keys.Delete) // hit Delete key
                 {
                     this.RemoveItem(this.listViewDevices.SelectedItems[0]);
                 }
@@ -579,7 +579,7 @@ namespace Serviio.WHS
             this.listViewDevices.TabIndex = 6;
             this.listViewDevices.UseCompatibleStateImageBehavior = false;
             this.listViewDevices.View = System.Windows.Forms.View.Details;
-            this.listViewDevices.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewDevices_KeyPress);
+            this.listViewDevices.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewDevices_KeyDown);
             this.listViewDevices.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewDevices_MouseDoubleClick);
             // 
             // colDevice

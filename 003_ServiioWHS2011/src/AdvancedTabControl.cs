@@ -96,6 +96,9 @@ namespace Serviio.WHS2011
                 comboBoxCpus.SelectedValue = "" + conn.Transcoding.NumberOfThreads;
                 checkBoxAudioDownmixing.Checked = conn.Transcoding.AudioDownmixing;
                 checkBoxBestVideoQuality.Checked = conn.Transcoding.BestVideoQuality;
+                // Set here too: an unchanged box raises no CheckedChanged.
+                groupBoxTranscodingGeneral.Enabled = checkBoxEnableTranscoding.Checked;
+                groupBoxTranscodingVideo.Enabled = checkBoxEnableTranscoding.Checked;
 
                 buttonSaveTranscoding.Enabled = false;
                 buttonCancelTranscoding.Enabled = false;

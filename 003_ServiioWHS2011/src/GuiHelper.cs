@@ -64,6 +64,7 @@ namespace Serviio.WHS2011
             if (sides == null || sides.Left) {
                 g.DrawLine(p, new Point(x, y), new Point(x, y1));
             }
+            p.Dispose();
         }   
     }
 }

@@ -510,7 +510,7 @@ namespace Serviio.WHS2011
             this.listViewFolders.UseTranslucentSelection = true;
             this.listViewFolders.View = System.Windows.Forms.View.Details;
             this.listViewFolders.VirtualMode = true;
-            this.listViewFolders.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewFolders_KeyPress);
+            this.listViewFolders.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewFolders_KeyDown);
             this.listViewFolders.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewFolders_MouseDoubleClick);
             // 
             // colVideos
@@ -655,7 +655,7 @@ namespace Serviio.WHS2011
             this.listViewOnlineSources.UseTranslucentSelection = true;
             this.listViewOnlineSources.View = System.Windows.Forms.View.Details;
             this.listViewOnlineSources.VirtualMode = true;
-            this.listViewOnlineSources.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewOnlineSources_KeyPress);
+            this.listViewOnlineSources.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewOnlineSources_KeyDown);
             this.listViewOnlineSources.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewOnlineSources_MouseDoubleClick);
             // 
             // colOnlineVideos

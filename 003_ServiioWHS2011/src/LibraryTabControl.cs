@@ -455,7 +455,7 @@ namespace Serviio.WHS2011
             }
         }
 
-        private void listViewFolders_KeyPress(object sender, KeyPressEventArgs e)
+        private void listViewFolders_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
@@ -463,13 +463,11 @@ namespace Serviio.WHS2011
                 if (selectedFolder == null)
                     return;
 
-                // Keys.Enter casts to character 13, the carriage return that KeyPress delivers for
-                // Enter.
-                if (e.KeyChar == (char)Keys.Enter)
+                if (e.KeyCode == Keys.Enter)
                 {
                     EditFolder(selectedFolder);
                 }
-                else if (e.KeyChar == (char)Keys.Delete)
+                else if (e.KeyCode == Keys.Delete)
                 {
                     RemoveFolder(selectedFolder);
                 }
@@ -541,8 +539,9 @@ namespace Serviio.WHS2011
                     {
                         MessageBox.Show("The value for Expire After must be a number.", "Invalid Value", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // Returning here skips PopulateOptions, so the typed text stays for
-                        // correction. Values assigned to conn.Repository above stay changed
-                        // locally but are not sent.
+                        // correction. The values assigned to conn.Repository above were not sent,
+                        // so it is reloaded.
+                        conn.Repository.Refresh();
                         return;
                     }
                     conn.Repository.OnlineContentPreferredQuality = (string)comboBoxOnlineContentPreferredQuality.SelectedValue;
@@ -643,18 +642,18 @@ namespace Serviio.WHS2011
             }
         }
 
-        private void listViewOnlineSources_KeyPress(object sender, KeyPressEventArgs e)
+        private void listViewOnlineSources_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
                 if (listViewOnlineSources.SelectedObject == null)
                     return;
 
-                if (e.KeyChar == (char)Keys.Enter)
+                if (e.KeyCode == Keys.Enter)
                 {
                     EditRepository((Serviio.API.ServiioOnlineRepository)listViewOnlineSources.SelectedObject);
                 }
-                else if (e.KeyChar == (char)Keys.Delete)
+                else if (e.KeyCode == Keys.Delete)
                 {
                     RemoveRepository((Serviio.API.ServiioOnlineRepository)listViewOnlineSources.SelectedObject);
                 }

@@ -36,7 +36,7 @@ namespace Serviio.WHS2011
 
         public void Error(string message, object obj)
         {
-            LogWrapper.Error("Serviio.WHS2011", moduleName + ": " + obj.ToString());
+            LogWrapper.Error("Serviio.WHS2011", moduleName + ": " + message + " " + obj.ToString());
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Serviio.WHS2011
 
         public void Info(string message, object obj)
         {
-            LogWrapper.Info("Serviio.WHS2011", moduleName + ": " + obj.ToString());
+            LogWrapper.Info("Serviio.WHS2011", moduleName + ": " + message + " " + obj.ToString());
         }
 
         /// <summary>

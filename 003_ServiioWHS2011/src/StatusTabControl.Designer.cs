@@ -175,7 +175,7 @@ namespace Serviio.WHS2011
             this.listViewDevices.UseTranslucentSelection = true;
             this.listViewDevices.View = System.Windows.Forms.View.Details;
             this.listViewDevices.VirtualMode = true;
-            this.listViewDevices.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listViewDevices_KeyPress);
+            this.listViewDevices.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewDevices_KeyDown);
             this.listViewDevices.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewDevices_MouseDoubleClick);
             // 
             // colDevice

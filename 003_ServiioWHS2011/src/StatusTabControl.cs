@@ -353,7 +353,7 @@ namespace Serviio.WHS2011
             RefreshDevices();
         }
 
-        private void listViewDevices_KeyPress(object sender, KeyPressEventArgs e)
+        private void listViewDevices_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
@@ -362,12 +362,12 @@ namespace Serviio.WHS2011
                     return;
                 }
 
-                // (char)13 is Enter, which opens the editor for the selected device.
-                if (e.KeyChar == (char)13)
+                // Enter opens the editor for the selected device, Delete removes it.
+                if (e.KeyCode == Keys.Enter)
                 {
                     EditDevice((ServiioDevice)listViewDevices.SelectedObject);
                 }
-                else if (e.KeyChar == (char)46)
+                else if (e.KeyCode == Keys.Delete)
                 {
                     RemoveDevice((ServiioDevice)listViewDevices.SelectedObject);
                 }

@@ -203,8 +203,8 @@ namespace Serviio.WHS2011
             try
             {
                 // The link stays disabled while the download and installer run. It is re-enabled
-                // when no file comes back, when an exception is caught, or when the installer
-                // exits.
+                // when no file comes back, when no installer starts, when an exception is caught,
+                // or when the installer exits.
                 linkDownloadAndInstall.Enabled = false;
                 ServiioDownloadForm download = new ServiioDownloadForm();
                 fileName = download.Download();
@@ -218,6 +218,10 @@ namespace Serviio.WHS2011
                         // finishes.
                         process.Exited += new EventHandler(process_Exited);
                     }
+                    else
+                    {
+                        linkDownloadAndInstall.Enabled = true;
+                    }
                 }
                 else
                 {
@@ -228,7 +232,7 @@ namespace Serviio.WHS2011
             {
                 MessageBox.Show(ee.ToString(), "Error Downloading / Installing Serviio", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Error(ee);
-                if (process != null)
+                if (process != null && !process.HasExited)
                 {
                     // Stops an installer that was already started before the exception.
                     process.Kill();
@@ -258,6 +262,8 @@ namespace Serviio.WHS2011
                     File.Delete(fileName);
                 }
                 linkDownloadAndInstall.Enabled = true;
+                process.Dispose();
+                process = null;
             }
             catch (Exception ee)
             {

@@ -27,6 +27,8 @@ namespace Serviio.WHS2011 {
                     process = User32Helper.StartChildProcess(this.ParentForm, fileName, "", false, true, true);
                     if (process != null) {
                         process.Exited += new System.EventHandler(this.process_Exited);
+                    } else {
+                        this.linkDownloadAndInstall.Enabled = true;
                     }
                 } else {
                     this.linkDownloadAndInstall.Enabled = true;
@@ -34,7 +36,7 @@ namespace Serviio.WHS2011 {
             } catch (Exception ex) {
                 MessageBox.Show(ex.ToString(), "Error Downloading / Installing Serviio", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Error(ex);
-                if (process != null) {
+                if (process != null && !process.HasExited) {
                     process.Kill();
                 }
                 this.linkDownloadAndInstall.Enabled = true;
@@ -53,6 +55,8 @@ namespace Serviio.WHS2011 {
                     File.Delete(fileName);
                 }
                 this.linkDownloadAndInstall.Enabled = true;
+                process.Dispose();
+                process = null;
             } catch (Exception ex) {
                 log.Error(ex);
                 this.linkDownloadAndInstall.Enabled = true;
