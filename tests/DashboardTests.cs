@@ -155,6 +155,7 @@ namespace Tests
                 web.BeginGetContext(serve, null);
                 Serviio.WHS2011.Properties.Settings.Default["ServiioDownloadHost"] = "http://127.0.0.1:" + port + "/";
                 string downloaded = Path.Combine(Path.GetTempPath(), Serviio.WHS2011.Properties.Settings.Default.ServiioDownloadFile);
+                File.Delete(downloaded);
                 Assert.Null(new Serviio.WHS.ServiioDownloadForm().Download());
                 Assert.False(File.Exists(downloaded));
 

@@ -53,6 +53,16 @@ namespace Microsoft.HomeServer.Controls
             string key = e.ColumnIndex == 0 ? e.Item.ImageKey : (imageSubItem != null ? imageSubItem.ImageKey : null);
             ListRowPainter.Draw(e, SmallImageList, key, e.SubItem.Text);
         }
+
+        /// <summary>
+        /// A click gives the list the focus, as on Windows; Mono's list misses it once a message
+        /// box has closed over a control that is then hidden, and its keys go nowhere.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
     }
 
     /// <summary>

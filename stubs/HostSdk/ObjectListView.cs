@@ -110,6 +110,15 @@ namespace BrightIdeasSoftware
             ListRowPainter.Draw(e, SmallImageList, key, column.GetText(row));
         }
 
+        /// <summary>
+        /// A click gives the list the focus, as on Windows (see FancyListView).
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
