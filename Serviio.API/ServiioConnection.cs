@@ -139,8 +139,8 @@ namespace Serviio.API
                 {
                     // Any failure to query the service, including when it is not installed, is
                     // reported as Unavailable rather than Stopped.
-                    ServiceController servioService = new ServiceController(ServiioServiceName);
-                    if (servioService.Status == ServiceControllerStatus.Running)
+                    ServiceController serviioService = new ServiceController(ServiioServiceName);
+                    if (serviioService.Status == ServiceControllerStatus.Running)
                     {
                         return ServiioServiceStatus.Started;
                     }
@@ -172,8 +172,7 @@ namespace Serviio.API
                     using (RegistryKey key = Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Services\\Serviio"))
                     {
                         String path = key.GetValue("ImagePath").ToString().Trim('"');
-                        String dir = path.Substring(0, path.LastIndexOf("\\"));
-                        return dir;
+                        return path.Substring(0, path.LastIndexOf("\\"));
                     }
                 }
                 catch
@@ -329,15 +328,15 @@ namespace Serviio.API
         {
             try
             {
-                ServiceController servioService = new ServiceController(ServiioServiceName);
+                ServiceController serviioService = new ServiceController(ServiioServiceName);
                 // Throws, and so returns false, when the service is already running or cannot be
                 // started.
-                servioService.Start();
+                serviioService.Start();
                 if (waitForStart)
                 {
                     // Throws System.ServiceProcess.TimeoutException after 10 seconds, so a slow
                     // start returns false instead of waiting longer.
-                    servioService.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 0, 10)); 
+                    serviioService.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 0, 10)); 
                     // wait some more - even though the service is up, apparently it takes a while for the web server to start
                     int retries = 0;
                     // Polls up to 12 times, 250 ms apart, for about 3 seconds in total. After the
@@ -372,14 +371,14 @@ namespace Serviio.API
         {
             try
             {
-                ServiceController servioService = new ServiceController(ServiioServiceName);
+                ServiceController serviioService = new ServiceController(ServiioServiceName);
                 // Throws, and so returns false, when the service is not running.
-                servioService.Stop();
+                serviioService.Stop();
                 if (waitForStop)
                 {
                     // Stopping waits at most 5 seconds. A timeout throws and the method returns
                     // false even though the stop was requested.
-                    servioService.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0, 0, 5));
+                    serviioService.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0, 0, 5));
                     // wait some more 
                     System.Threading.Thread.Sleep(10);
                     return true;
@@ -424,12 +423,12 @@ namespace Serviio.API
             try
             {
                 string path = String.Format("Win32_Service.Name='{0}'", ServiioServiceName);
-                using (ManagementObject ManagementObj = new ManagementObject(new ManagementPath(path)))
+                using (ManagementObject managementObject = new ManagementObject(new ManagementPath(path)))
                 {
                     // Arguments follow WMI Win32_Service.Change positionally. Only the
                     // desktop-interact, start-name and password slots (6th to 8th) are set, and
                     // null leaves every other setting unchanged.
-                    Object result = ManagementObj.InvokeMethod("Change", new Object[] {
+                    Object result = managementObject.InvokeMethod("Change", new Object[] {
                         null, null, null, null, null,
                         usernameLocalSystem, username, password,
                         null, null, null
@@ -516,18 +515,18 @@ namespace Serviio.API
                 XmlDeclaration dec = xDoc.CreateXmlDeclaration("1.0", null, null);
                 xDoc.AppendChild(dec);
 
-                XmlNode configurationNode = xDoc.CreateElement("action");
-                xDoc.AppendChild(configurationNode);
+                XmlNode actionNode = xDoc.CreateElement("action");
+                xDoc.AppendChild(actionNode);
 
-                XmlNode repNameNode = xDoc.CreateElement("name");
-                repNameNode.InnerText = action;
-                configurationNode.AppendChild(repNameNode);
+                XmlNode nameNode = xDoc.CreateElement("name");
+                nameNode.InnerText = action;
+                actionNode.AppendChild(nameNode);
 
                 foreach (String parameter in parameters)
                 {
-                    XmlNode repNode = xDoc.CreateElement("parameter");
-                    repNode.InnerText = parameter;
-                    configurationNode.AppendChild(repNode);
+                    XmlNode parameterNode = xDoc.CreateElement("parameter");
+                    parameterNode.InnerText = parameter;
+                    actionNode.AppendChild(parameterNode);
                 }
 
                 return RESTHelper.Post(Host + "/rest/action", xDoc);

@@ -149,11 +149,11 @@ namespace Serviio.API
                 XmlDeclaration dec = xDoc.CreateXmlDeclaration("1.0", null, null);
                 xDoc.AppendChild(dec);
 
-                XmlNode configurationNode = xDoc.CreateElement("status");
-                xDoc.AppendChild(configurationNode);
+                XmlNode statusNode = xDoc.CreateElement("status");
+                xDoc.AppendChild(statusNode);
 
                 XmlNode renderersNode = xDoc.CreateElement("renderers");
-                configurationNode.AppendChild(renderersNode);
+                statusNode.AppendChild(renderersNode);
 
                 foreach (ServiioDevice device in Devices)
                 {
@@ -182,7 +182,7 @@ namespace Serviio.API
                 {
                     XmlNode bipNode = xDoc.CreateElement("boundIPAddress");
                     bipNode.InnerText = BoundIpAddress;
-                    configurationNode.AppendChild(bipNode);
+                    statusNode.AppendChild(bipNode);
                 }
 
                 return RESTHelper.Put(conn.Host + endpoint, xDoc);
