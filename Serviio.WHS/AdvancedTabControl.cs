@@ -42,7 +42,7 @@ namespace Serviio.WHS
         private PropertyPageGroupBox propertyPageGroupBox3;
         private WizardDescriptionLabel wizardDescriptionLabel2;
         private WizardPageFieldLabel wizardPageFieldLabel2;
-        private PropertyPageCheckBox checkboxOriginalTitla;
+        private PropertyPageCheckBox checkboxOriginalTitle;
         private WizardPageComboBox comboBoxPreferredLanguage;
         private WizardDescriptionLabel wizardDescriptionLabel6;
         private WizardPageFieldLabel wizardPageFieldLabel1;
@@ -102,7 +102,7 @@ namespace Serviio.WHS
             this.wizardDescriptionLabel1 = new WizardDescriptionLabel();
             this.propertyPageGroupBox1 = new PropertyPageGroupBox();
             this.wizardPageFieldLabel2 = new WizardPageFieldLabel();
-            this.checkboxOriginalTitla = new PropertyPageCheckBox();
+            this.checkboxOriginalTitle = new PropertyPageCheckBox();
             this.comboBoxPreferredLanguage = new WizardPageComboBox();
             this.buttonForceVideoFilesMetadataUpdate = new QButton();
             this.wizardDescriptionLabel6 = new WizardDescriptionLabel();
@@ -224,7 +224,7 @@ namespace Serviio.WHS
             this.wizardDescriptionLabel1.Text = resources.GetString("wizardDescriptionLabel1.Text");
             this.propertyPageGroupBox1.BackColor = Color.Transparent;
             this.propertyPageGroupBox1.Controls.Add(this.wizardPageFieldLabel2);
-            this.propertyPageGroupBox1.Controls.Add(this.checkboxOriginalTitla);
+            this.propertyPageGroupBox1.Controls.Add(this.checkboxOriginalTitle);
             this.propertyPageGroupBox1.Controls.Add(this.comboBoxPreferredLanguage);
             this.propertyPageGroupBox1.Controls.Add(this.buttonForceVideoFilesMetadataUpdate);
             this.propertyPageGroupBox1.Controls.Add(this.wizardDescriptionLabel6);
@@ -251,19 +251,19 @@ namespace Serviio.WHS
             this.wizardPageFieldLabel2.Text = "Preferred Language:";
             this.wizardPageFieldLabel2.TextAlign = ContentAlignment.MiddleLeft;
             this.wizardPageFieldLabel2.UseMnemonic = false;
-            this.checkboxOriginalTitla.AutoSize = true;
-            this.checkboxOriginalTitla.BackColor = Color.Transparent;
-            this.checkboxOriginalTitla.FlatAppearance.BorderSize = 0;
-            this.checkboxOriginalTitla.FlatStyle = FlatStyle.Flat;
-            this.checkboxOriginalTitla.Font = new Font("Tahoma", 8f);
-            this.checkboxOriginalTitla.ForeColor = Color.FromArgb(0x11, 0x2a, 0x4a);
-            this.checkboxOriginalTitla.Location = new Point(0x77, 0x9c);
-            this.checkboxOriginalTitla.Name = "checkboxOriginalTitla";
-            this.checkboxOriginalTitla.Size = new Size(170, 0x11);
-            this.checkboxOriginalTitla.TabIndex = 2;
-            this.checkboxOriginalTitla.Text = "Keep Title in Original Language";
-            this.checkboxOriginalTitla.UseVisualStyleBackColor = false;
-            this.checkboxOriginalTitla.CheckedChanged += new EventHandler(this.checkboxOriginalTitla_CheckedChanged);
+            this.checkboxOriginalTitle.AutoSize = true;
+            this.checkboxOriginalTitle.BackColor = Color.Transparent;
+            this.checkboxOriginalTitle.FlatAppearance.BorderSize = 0;
+            this.checkboxOriginalTitle.FlatStyle = FlatStyle.Flat;
+            this.checkboxOriginalTitle.Font = new Font("Tahoma", 8f);
+            this.checkboxOriginalTitle.ForeColor = Color.FromArgb(0x11, 0x2a, 0x4a);
+            this.checkboxOriginalTitle.Location = new Point(0x77, 0x9c);
+            this.checkboxOriginalTitle.Name = "checkboxOriginalTitle";
+            this.checkboxOriginalTitle.Size = new Size(170, 0x11);
+            this.checkboxOriginalTitle.TabIndex = 2;
+            this.checkboxOriginalTitle.Text = "Keep Title in Original Language";
+            this.checkboxOriginalTitle.UseVisualStyleBackColor = false;
+            this.checkboxOriginalTitle.CheckedChanged += new EventHandler(this.checkboxOriginalTitle_CheckedChanged);
             this.comboBoxPreferredLanguage.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxPreferredLanguage.Font = new Font("Tahoma", 8f);
             this.comboBoxPreferredLanguage.ForeColor = Color.FromArgb(0x40, 0x40, 0x40);
@@ -925,7 +925,7 @@ namespace Serviio.WHS
                 this.checkboxLocalAlbumArt.Checked = this.conn.Metadata.AudioLocalArtExtractorEnabled;
                 this.comboBoxMetadataSource.SelectedValue = this.conn.Metadata.DescriptiveMetadataExtractor;
                 this.comboBoxPreferredLanguage.SelectedValue = this.conn.Metadata.MetadataLanguage;
-                this.checkboxOriginalTitla.Checked = this.conn.Metadata.RetrieveOriginalTitle;
+                this.checkboxOriginalTitle.Checked = this.conn.Metadata.RetrieveOriginalTitle;
                 // The online art option applies only to the "ONLINE_VIDEO_SOURCES" extractor. This
                 // check uses the server value; the combo handler repeats it for the user's current
                 // pick.
@@ -1172,7 +1172,7 @@ namespace Serviio.WHS
 
 
 
-        private void checkboxOriginalTitla_CheckedChanged(object sender, EventArgs e)
+        private void checkboxOriginalTitle_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
@@ -1199,7 +1199,7 @@ namespace Serviio.WHS
                 this.conn.Metadata.AudioLocalArtExtractorEnabled = this.checkboxLocalAlbumArt.Checked;
                 this.conn.Metadata.DescriptiveMetadataExtractor = this.comboBoxMetadataSource.SelectedValue.ToString();
                 this.conn.Metadata.MetadataLanguage = this.comboBoxPreferredLanguage.SelectedValue.ToString();
-                this.conn.Metadata.RetrieveOriginalTitle = this.checkboxOriginalTitla.Checked;
+                this.conn.Metadata.RetrieveOriginalTitle = this.checkboxOriginalTitle.Checked;
 
                 // Update returning false is reported to the user; exceptions go to the catch below
                 // instead.

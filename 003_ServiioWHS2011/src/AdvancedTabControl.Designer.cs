@@ -41,7 +41,7 @@ namespace Serviio.WHS2011
             this.wizardDescriptionLabel1 = new System.Windows.Forms.Label();
             this.propertyPageGroupBox1 = new System.Windows.Forms.GroupBox();
             this.wizardPageLabel2 = new System.Windows.Forms.Label();
-            this.checkboxOriginalTitla = new System.Windows.Forms.CheckBox();
+            this.checkboxOriginalTitle = new System.Windows.Forms.CheckBox();
             this.comboBoxPreferredLanguage = new System.Windows.Forms.ComboBox();
             this.buttonForceVideoFilesMetadataUpdate = new System.Windows.Forms.Button();
             this.wizardDescriptionLabel6 = new System.Windows.Forms.Label();
@@ -383,7 +383,7 @@ namespace Serviio.WHS2011
             // 
             this.propertyPageGroupBox1.BackColor = System.Drawing.Color.Transparent;
             this.propertyPageGroupBox1.Controls.Add(this.wizardPageLabel2);
-            this.propertyPageGroupBox1.Controls.Add(this.checkboxOriginalTitla);
+            this.propertyPageGroupBox1.Controls.Add(this.checkboxOriginalTitle);
             this.propertyPageGroupBox1.Controls.Add(this.comboBoxPreferredLanguage);
             this.propertyPageGroupBox1.Controls.Add(this.buttonForceVideoFilesMetadataUpdate);
             this.propertyPageGroupBox1.Controls.Add(this.wizardDescriptionLabel6);
@@ -414,20 +414,20 @@ namespace Serviio.WHS2011
             this.wizardPageLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.wizardPageLabel2.UseMnemonic = false;
             // 
-            // checkboxOriginalTitla
+            // checkboxOriginalTitle
             // 
-            this.checkboxOriginalTitla.AutoSize = true;
-            this.checkboxOriginalTitla.BackColor = System.Drawing.Color.Transparent;
-            this.checkboxOriginalTitla.FlatAppearance.BorderSize = 0;
-            this.checkboxOriginalTitla.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.checkboxOriginalTitla.ForeColor = System.Drawing.Color.FromArgb(17, 42, 74);
-            this.checkboxOriginalTitla.Location = new System.Drawing.Point(119, 156);
-            this.checkboxOriginalTitla.Name = "checkboxOriginalTitla";
-            this.checkboxOriginalTitla.Size = new System.Drawing.Size(173, 17);
-            this.checkboxOriginalTitla.TabIndex = 2;
-            this.checkboxOriginalTitla.Text = "Keep Title in Original Language";
-            this.checkboxOriginalTitla.UseVisualStyleBackColor = false;
-            this.checkboxOriginalTitla.CheckedChanged += new System.EventHandler(this.metadataItemChanged);
+            this.checkboxOriginalTitle.AutoSize = true;
+            this.checkboxOriginalTitle.BackColor = System.Drawing.Color.Transparent;
+            this.checkboxOriginalTitle.FlatAppearance.BorderSize = 0;
+            this.checkboxOriginalTitle.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.checkboxOriginalTitle.ForeColor = System.Drawing.Color.FromArgb(17, 42, 74);
+            this.checkboxOriginalTitle.Location = new System.Drawing.Point(119, 156);
+            this.checkboxOriginalTitle.Name = "checkboxOriginalTitle";
+            this.checkboxOriginalTitle.Size = new System.Drawing.Size(173, 17);
+            this.checkboxOriginalTitle.TabIndex = 2;
+            this.checkboxOriginalTitle.Text = "Keep Title in Original Language";
+            this.checkboxOriginalTitle.UseVisualStyleBackColor = false;
+            this.checkboxOriginalTitle.CheckedChanged += new System.EventHandler(this.metadataItemChanged);
             // 
             // comboBoxPreferredLanguage
             // 
@@ -909,7 +909,7 @@ namespace Serviio.WHS2011
         private System.Windows.Forms.Label wizardDescriptionLabel1;
         private System.Windows.Forms.GroupBox propertyPageGroupBox1;
         private System.Windows.Forms.Label wizardPageLabel2;
-        private System.Windows.Forms.CheckBox checkboxOriginalTitla;
+        private System.Windows.Forms.CheckBox checkboxOriginalTitle;
         private System.Windows.Forms.ComboBox comboBoxPreferredLanguage;
         private System.Windows.Forms.Button buttonForceVideoFilesMetadataUpdate;
         private System.Windows.Forms.Label wizardDescriptionLabel6;

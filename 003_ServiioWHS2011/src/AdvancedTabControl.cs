@@ -64,7 +64,7 @@ namespace Serviio.WHS2011
                 checkboxLocalAlbumArt.Checked = conn.Metadata.AudioLocalArtExtractorEnabled;
                 comboBoxMetadataSource.SelectedValue = conn.Metadata.DescriptiveMetadataExtractor;
                 comboBoxPreferredLanguage.SelectedValue = conn.Metadata.MetadataLanguage;
-                checkboxOriginalTitla.Checked = conn.Metadata.RetrieveOriginalTitle;
+                checkboxOriginalTitle.Checked = conn.Metadata.RetrieveOriginalTitle;
                 // The online-image option can be changed only when the online source is selected.
                 // The same rule is applied again when the source combo changes.
                 if ("ONLINE_VIDEO_SOURCES".Equals(conn.Metadata.DescriptiveMetadataExtractor))
@@ -150,7 +150,7 @@ namespace Serviio.WHS2011
                 conn.Metadata.AudioLocalArtExtractorEnabled = checkboxLocalAlbumArt.Checked;
                 conn.Metadata.DescriptiveMetadataExtractor = comboBoxMetadataSource.SelectedValue.ToString();
                 conn.Metadata.MetadataLanguage = comboBoxPreferredLanguage.SelectedValue.ToString();
-                conn.Metadata.RetrieveOriginalTitle = checkboxOriginalTitla.Checked;
+                conn.Metadata.RetrieveOriginalTitle = checkboxOriginalTitle.Checked;
                 // If Update returns false, conn.Metadata is not refreshed. The edited values then
                 // reappear when the form is repopulated below.
                 if (!conn.Metadata.Update()) MessageBox.Show("There was an error updating the Metadata info", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
