@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.HomeServer.Controls;
 using Serviio.WHS2011.Properties;
-using Environment = System.Environment;
 
 namespace Serviio.WHS {
     public class ServiioDownloadForm : Form {
@@ -125,14 +124,14 @@ namespace Serviio.WHS {
         public string Download() {
             try {
                 string serviioDownloadFile = Settings.Default.ServiioDownloadFile;
-                string str2 = Settings.Default.ServiioDownloadHost + serviioDownloadFile;
-                string str3 = Environment.GetEnvironmentVariable("TEMP") ?? "c:";
-                this.localFileName = str3 + @"\" + serviioDownloadFile;
+                string downloadUrl = Settings.Default.ServiioDownloadHost + serviioDownloadFile;
+                string tempFolder = Environment.GetEnvironmentVariable("TEMP") ?? "c:";
+                this.localFileName = tempFolder + @"\" + serviioDownloadFile;
                 if (!File.Exists(this.localFileName)) {
                     this.wc.DownloadFileCompleted += new AsyncCompletedEventHandler(this.DownloadFileCompleted);
                     this.wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.DownloadProgressChanged);
-                    this.wc.DownloadFileAsync(new Uri(str2), this.localFileName);
-                    base.ShowDialog();
+                    this.wc.DownloadFileAsync(new Uri(downloadUrl), this.localFileName);
+                    this.ShowDialog();
                 }
                 if (File.Exists(this.localFileName)) {
                     return this.localFileName;
@@ -155,8 +154,8 @@ namespace Serviio.WHS {
                 if (e.Error != null) {
                     log.Error(e.Error);
                 }
-                base.DialogResult = e.Cancelled || e.Error != null ? DialogResult.Cancel : DialogResult.OK;
-                base.Close();
+                this.DialogResult = e.Cancelled || e.Error != null ? DialogResult.Cancel : DialogResult.OK;
+                this.Close();
             } catch (Exception exception) {
                 log.Error(exception);
             }

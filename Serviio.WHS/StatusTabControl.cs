@@ -177,9 +177,7 @@ namespace Serviio.WHS
                 // run again on the control's thread.
                 if (this.listViewDevices.InvokeRequired)
                 {
-                    HostNameUpdatedDelegate tContainer = new HostNameUpdatedDelegate(HostNameUpdated);
-                    object[] parameters = new object[] { device };
-                    this.Invoke(tContainer, parameters);
+                    this.Invoke(new HostNameUpdatedDelegate(HostNameUpdated), device);
                     return;
                 }
 
