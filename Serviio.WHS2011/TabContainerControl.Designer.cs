@@ -156,7 +156,7 @@ namespace Serviio.WHS2011
             this.Controls.Add(this.consoleToolBar1);
             this.Name = "TabContainerControl";
             this.Size = new System.Drawing.Size(982, 565);
-            this.Load += new System.EventHandler(this.MainTabUserControl_Load);
+            this.Load += new System.EventHandler(this.TabContainerControl_Load);
             this.consoleToolBar1.ResumeLayout(false);
             this.consoleToolBar1.PerformLayout();
             this.ResumeLayout(false);

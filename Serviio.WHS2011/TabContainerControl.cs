@@ -124,7 +124,7 @@ namespace Serviio.WHS2011
 
         /// <summary>
         /// Hides every page and unchecks every tab button, then shows the one requested. Needs the
-        /// pages created in MainTabUserControl_Load; before that the null access is caught and
+        /// pages created in TabContainerControl_Load; before that the null access is caught and
         /// logged.
         /// </summary>
         private void ShowTab(TabName tab)
@@ -220,7 +220,7 @@ namespace Serviio.WHS2011
         /// <summary>
         /// First-time initialization of the widget
         /// </summary>
-        private void MainTabUserControl_Load(object sender, EventArgs e)
+        private void TabContainerControl_Load(object sender, EventArgs e)
         {
             try
             {

@@ -170,7 +170,7 @@ namespace Serviio.WHS2011 {
             this.Name = "UpgradeTabControl";
             this.Padding = new System.Windows.Forms.Padding(3);
             this.Size = new System.Drawing.Size(982, 534);
-            this.Resize += new System.EventHandler(this.UnavailableTabControl_Resize);
+            this.Resize += new System.EventHandler(this.UpgradeTabControl_Resize);
             this.panelCenter.ResumeLayout(false);
             this.panelCenter.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.line1)).EndInit();

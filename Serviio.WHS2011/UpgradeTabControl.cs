@@ -63,7 +63,7 @@ namespace Serviio.WHS2011 {
             }
         }
 
-        private void UnavailableTabControl_Resize(object sender, EventArgs e) {
+        private void UpgradeTabControl_Resize(object sender, EventArgs e) {
             this.panelCenter.Left = this.Width / 2 - this.panelCenter.Width / 2;
         }
 
